@@ -3,6 +3,10 @@ using System;
 class Point {
     public int x;
     public int y;
+    public Point(int x, int y) {
+      this.x = x;
+      this.y = y;
+    }
     // secret feature i forgor to mention: overrides == 
     public override bool Equals(Object o) {
 

@@ -2,12 +2,17 @@ using System;
 using chess.texture;
 namespace chess.engine {
   class Engine {
+    private GameParams gameParams;
+
+    public Engine(GameParams gameParams) {
+      this.gameParams = gameParams;
+    }
+
     /// <summary>
-    /// The window size is reported as 0, so Board's cell size is 0 and every texture lands at the
-    /// origin.
+    /// The window size in characters, from the GameParams; Board's cell size is an eighth of it.
     /// </summary>
-    public int GetWinWidth() {return 0;}
-    public int GetWinHeight() {return 0;}
+    public int GetWinWidth() {return gameParams.winWidth;}
+    public int GetWinHeight() {return gameParams.winHeight;}
 
     public void DrawPixel(TexColor col, int x, int y) {}
     public void DrawTexture(Texture tex, int xP, int yP) {

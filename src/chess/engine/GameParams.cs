@@ -1,7 +1,7 @@
 namespace chess.engine {
   class GameParams {
     /// <summary>
-    /// These values are not read by Engine.
+    /// The window size in characters, which Engine reports to Board.
     /// </summary>
     public int winWidth;
     public int winHeight;
