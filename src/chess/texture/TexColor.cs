@@ -7,13 +7,12 @@ namespace chess.texture {
     public int b;
 
     /// <summary>
-    /// The max argument is not applied.
+    /// Scales each channel from 0..max to 0..255.
     /// </summary>
     public void setColorWithMax(int r, int g, int b, int max) {
-      this.r = r;
-      this.g = g;
-      this.b = b;
-      
+      this.r = r * 255 / max;
+      this.g = g * 255 / max;
+      this.b = b * 255 / max;
     }
 
     /// <summary>

@@ -2,32 +2,21 @@ namespace chess.texture {
   class Texture {
     public int width;
     public int height;
+    // row by row from the top-left, made when the first pixel is set
+    private TexColor[] pixels;
 
     /// <summary>
-    /// The coordinates are scaled by 5 before the lookup. Only the resulting index 2043 yields
-    /// white and every other pixel is grey.
+    /// Returns the pixel that setPixel stored at (x, y).
     /// </summary>
     public TexColor getPixel(int x, int y) {
-
-      x *= 5;
-      y *= 5;
-      switch (x+y*width)
-      {
-        case 2043:
-          TexColor col = new TexColor();
-          col.r = 255;
-          col.g = 255;
-          col.b = 255;
-          return col;
-        default:
-          TexColor col2 = new TexColor();
-          col2.r = 100;
-          col2.g = 100;
-          col2.b = 100;
-          return col2;
-      }
+      return pixels[x + y * width];
     }
-    public void setPixel(int x, int y, TexColor pixel) {}        
+    public void setPixel(int x, int y, TexColor pixel) {
+      if (pixels == null) {
+        pixels = new TexColor[width * height];
+      }
+      pixels[x + y * width] = pixel;
+    }
 
     public void draw() {
       draw(0, 0);
