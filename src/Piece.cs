@@ -177,21 +177,27 @@ class Pawn : Piece {
     if (yP == 1 || yP == 6) {
       rtVal[2] = new Point(xP+1, yP+2 *yDir);
     }
-    rtVal[0] = new Point(xP, yP-1 *yDir);
+    rtVal[0] = new Point(xP, yP+1 *yDir);
     return rtVal;
   }
 }
 
 class Queen : Piece {
   public override Point[] getPossiblePos(Board b, int xP, int yP) {
-    return new Point[1];
+    // a queen moves as a rook and a bishop together
+    Point[] rookMov = new Rook().getPossiblePos(b, xP, yP);
+    Point[] bishopMov = new Bishop().getPossiblePos(b, xP, yP);
+    Point[] rtVal = new Point[rookMov.Length + bishopMov.Length];
+    rookMov.CopyTo(rtVal, 0);
+    bishopMov.CopyTo(rtVal, rookMov.Length);
+    return rtVal;
   }
 }
 
 class Rook : Piece {
   public override Point[] getPossiblePos(Board b, int xP, int yP) {
-    // The four rays write into one 14-slot array through different index formulas, and the array
-    // may contain nulls.
+    // The four rays share one 14-slot array, each in its own slots: left and right in 0..6, up and
+    // down in 7..13. The array may contain nulls.
     Point[] verMov = new Point[14];
 
     // check for 
@@ -211,7 +217,7 @@ class Rook : Piece {
           break;
         }
 
-      verMov[x] = new Point(x, yP);   
+      verMov[x-1] = new Point(x, yP);   
       }
     // T dir
     for (int y = yP-1; y >= 0; y--) {
@@ -220,7 +226,7 @@ class Rook : Piece {
         break;
       }
 
-      verMov[y] = new Point(xP, y);   
+      verMov[y+7] = new Point(xP, y);   
       }
     for (int y = yP+1; y < 8; y++) {
       if (b.getPiece(xP, y) != null) {
@@ -228,7 +234,7 @@ class Rook : Piece {
         break;
       }
 
-      verMov[y-1] = new Point(xP, y);   
+      verMov[y+6] = new Point(xP, y);   
       }
 
     return verMov;
