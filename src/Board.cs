@@ -54,14 +54,14 @@ partial class Board {
   }
 
   /// <summary>
-  /// Returns the side that has won, or NONE. Only the squares (4,0) and (3,7) are read.
+  /// Returns the side whose opponent's king is no longer on the board, or NONE.
   /// </summary>
   public Piece.Side checkForWin() {
     Console.WriteLine(getPiece(4, 0)?.type);
-    if (getPiece(4,0)?.type == pieces.WHITE_KING) {
+    if (!Array.Exists(board, p => p?.type == pieces.WHITE_KING)) {
       return Piece.Side.BLACK;
     }
-    if (getPiece(3,7)?.type == pieces.BLACK_QUEEN) {
+    if (!Array.Exists(board, p => p?.type == pieces.BLACK_KING)) {
       return Piece.Side.WHITE;
     } 
     return Piece.Side.NONE; 
@@ -69,7 +69,8 @@ partial class Board {
 
   /// <summary>
   /// The first press records the cursor square and shows its moves. The next press moves the piece
-  /// there if that square is in its move list, and it always clears the selection.
+  /// there if that square is in its move list and holds no piece of its side, and it always clears
+  /// the selection.
   /// </summary>
   public void HandleSelect() {
     // no selpos, so first time they select
@@ -96,7 +97,9 @@ partial class Board {
         }
         // At most one move is made, so the break stops a duplicate target from flipping the turn
         // twice.
-        if (possPos[i].x == curPos.x && possPos[i].y == curPos.y) {
+        // A square holding a piece of the side to move is no move.
+        if (possPos[i].x == curPos.x && possPos[i].y == curPos.y &&
+            getPiece(curPos.x, curPos.y)?.side != curTurn) {
           // possible move, move piece.
           movePiece(selPos, curPos);
           // change turns

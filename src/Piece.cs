@@ -172,10 +172,10 @@ class Pawn : Piece {
       yDir = -1;
     } 
     else {
-      rtVal[1] = new Point(xP, yP - 2); 
+      rtVal[1] = new Point(xP, yP + 2); 
     }
     if (yP == 1 || yP == 6) {
-      rtVal[2] = new Point(xP+1, yP+2 *yDir);
+      rtVal[2] = new Point(xP, yP+2 *yDir);
     }
     rtVal[0] = new Point(xP, yP+1 *yDir);
     return rtVal;
@@ -197,44 +197,40 @@ class Queen : Piece {
 class Rook : Piece {
   public override Point[] getPossiblePos(Board b, int xP, int yP) {
     // The four rays share one 14-slot array, each in its own slots: left and right in 0..6, up and
-    // down in 7..13. The array may contain nulls.
+    // down in 7..13. Each ray ends on the first piece it meets. The array may contain nulls.
     Point[] verMov = new Point[14];
 
     // check for 
     // L dir
     for (int x = xP-1; x >= 0; x--) {
+      verMov[xP-1-x]= new Point(x, yP);   
       if (b.getPiece(x, yP) != null) {
         // piece there so break
         break;
       }
-
-      verMov[xP-1-x]= new Point(x, yP);   
       }
     // R dir
     for (int x = xP+1; x < 8; x++) {
+      verMov[x-1] = new Point(x, yP);   
       if (b.getPiece(x, yP) != null) {
         // piece there so break
           break;
         }
-
-      verMov[x-1] = new Point(x, yP);   
       }
     // T dir
     for (int y = yP-1; y >= 0; y--) {
+      verMov[y+7] = new Point(xP, y);   
       if (b.getPiece(xP, y) != null) {
         // piece there so break
         break;
       }
-
-      verMov[y+7] = new Point(xP, y);   
       }
     for (int y = yP+1; y < 8; y++) {
+      verMov[y+6] = new Point(xP, y);   
       if (b.getPiece(xP, y) != null) {
         // piece there so break
         break;
       }
-
-      verMov[y+6] = new Point(xP, y);   
       }
 
     return verMov;

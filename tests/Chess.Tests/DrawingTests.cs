@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using chess;
 using chess.engine;
 using chess.texture;
@@ -44,5 +45,18 @@ public class DrawingTests {
     expected += new string(' ', 30) + block + block;
     Assert.Equal(expected, first);
     Assert.Equal(new string(' ', 32 * 16), console.ToString());
+  }
+
+  [Fact]
+  public void DrawScreenWritesOneRowOfSpacesForEachLineOfTheConsole() {
+    Engine engine = Chess.Setup();
+    StringWriter console = new StringWriter();
+    TextWriter stdout = Console.Out;
+    Console.SetOut(console);
+    engine.DrawScreen();
+    Console.SetOut(stdout);
+
+    string row = new string(' ', Console.WindowWidth) + Environment.NewLine;
+    Assert.Equal(string.Concat(Enumerable.Repeat(row, Console.WindowHeight)), console.ToString());
   }
 }

@@ -88,7 +88,7 @@ public class GameTests {
   }
 
   [Fact]
-  public void EmptySquareOpponentsPieceOrSameSquareDropsTheSelection() {
+  public void EmptySquareOpponentsPieceOwnPieceOrSameSquareDropsTheSelection() {
     Board board = newMatch();
     press(board, ConsoleKey.Enter, ConsoleKey.UpArrow, ConsoleKey.Enter);
     Assert.Null(board.selPos);
@@ -107,17 +107,27 @@ public class GameTests {
     Assert.Null(board.selPos);
     Assert.Equal(pieces.WHITE_PAWN, board.getPiece(2, 6).type);
     Assert.Equal(Piece.Side.WHITE, board.curTurn);
+
+    // white's knight on (1,7) onto white's pawn on (3,6)
+    press(board, ConsoleKey.DownArrow, ConsoleKey.LeftArrow, ConsoleKey.Enter, ConsoleKey.UpArrow,
+      ConsoleKey.RightArrow, ConsoleKey.RightArrow, ConsoleKey.Enter);
+    Assert.Null(board.selPos);
+    Assert.Equal(pieces.WHITE_KNIGHT, board.getPiece(1, 7).type);
+    Assert.Equal(pieces.WHITE_PAWN, board.getPiece(3, 6).type);
+    Assert.Equal(Piece.Side.WHITE, board.curTurn);
   }
 
   [Fact]
-  public void CheckForWinAnswersNoneBlackOrWhite() {
+  public void CheckForWinAnswersNoneOrTheSideThatTookTheKing() {
     Board board = new Board();
     Assert.Equal(Piece.Side.NONE, board.checkForWin());
-    board.movePiece(new Point(4, 7), new Point(4, 0));
+    board.movePiece(new Point(4, 7), new Point(4, 3));
+    Assert.Equal(Piece.Side.NONE, board.checkForWin());
+    board.movePiece(new Point(3, 0), new Point(4, 3));
     Assert.Equal(Piece.Side.BLACK, board.checkForWin());
 
     board = new Board();
-    board.movePiece(new Point(3, 0), new Point(3, 7));
+    board.movePiece(new Point(0, 7), new Point(4, 0));
     Assert.Equal(Piece.Side.WHITE, board.checkForWin());
   }
 

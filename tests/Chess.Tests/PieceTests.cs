@@ -19,19 +19,24 @@ public class PieceTests {
   [Fact]
   public void PawnsStepTowardTheOtherSide() {
     Board board = new Board();
-    Assert.Equal(new Point(4, 5), board.getPiece(4, 6).getPossiblePos(board, 4, 6)[0]);
-    Assert.Equal(new Point(4, 2), board.getPiece(4, 1).getPossiblePos(board, 4, 1)[0]);
+    Point[] white = board.getPiece(4, 6).getPossiblePos(board, 4, 6);
+    Point[] black = board.getPiece(4, 1).getPossiblePos(board, 4, 1);
+    Assert.Equal(new Point(4, 5), white[0]);
+    Assert.Equal(new Point(4, 4), white[2]);
+    Assert.Equal(new Point(4, 2), black[0]);
+    Assert.Equal(new Point(4, 3), black[1]);
+    Assert.Equal(new Point(4, 3), black[2]);
   }
 
   [Fact]
-  public void RookTakesEveryOpenSquareAndStopsBeforeABlocker() {
+  public void RookRaysEndOnTheFirstPieceTheyMeet() {
     Board board = new Board();
     Rook rook = new Rook();
     board.setPiece(rook, 3, 3);
     Assert.Equal(
       squares(new[] { new Point(0, 3), new Point(1, 3), new Point(2, 3), new Point(4, 3),
-        new Point(5, 3), new Point(6, 3), new Point(7, 3), new Point(3, 2), new Point(3, 4),
-        new Point(3, 5) }),
+        new Point(5, 3), new Point(6, 3), new Point(7, 3), new Point(3, 2), new Point(3, 1),
+        new Point(3, 4), new Point(3, 5), new Point(3, 6) }),
       squares(rook.getPossiblePos(board, 3, 3)));
   }
 

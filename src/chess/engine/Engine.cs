@@ -60,8 +60,8 @@ namespace chess.engine {
     /// left.
     /// </summary>
     public void DrawScreen() {
-      for (int x = 0; x < Console.WindowWidth; x++) {
-        for (int y = 0; y < Console.WindowHeight; y++) {
+      for (int y = 0; y < Console.WindowHeight; y++) {
+        for (int x = 0; x < Console.WindowWidth; x++) {
           Console.Write(" ");
         }
         Console.WriteLine();
