@@ -85,8 +85,9 @@ partial class Board {
       Piece p = getPiece(selPos.x, selPos.y);
 
       // Selecting an empty square, an opponent's piece, or the same square again drops the
-      // selection without a move.
-      if (p == null || p.side != curTurn || curPos == selPos) {
+      // selection without a move, and so does a target holding a piece of the side to move.
+      if (p == null || p.side != curTurn || curPos == selPos ||
+          getPiece(curPos.x, curPos.y)?.side == curTurn) {
         selPos = null;
         return;
       }
@@ -97,9 +98,7 @@ partial class Board {
         }
         // At most one move is made, so the break stops a duplicate target from flipping the turn
         // twice.
-        // A square holding a piece of the side to move is no move.
-        if (possPos[i].x == curPos.x && possPos[i].y == curPos.y &&
-            getPiece(curPos.x, curPos.y)?.side != curTurn) {
+        if (possPos[i].x == curPos.x && possPos[i].y == curPos.y) {
           // possible move, move piece.
           movePiece(selPos, curPos);
           // change turns
