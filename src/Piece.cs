@@ -40,9 +40,9 @@ class Bishop : Piece {
   /// down-left and down-right use slots 7..13. The two arrays are joined into 28 slots.
   /// </summary>
   public override Point[] getPossiblePos(Board b, int xP, int yP) {
-    // Vertical movement
-    Point[] vertMov = new Point[14];
-    Point[] horMov = new Point[14];
+    // one array for each diagonal, the rising (up-right, down-left) and the falling one
+    Point[] risingMov = new Point[14];
+    Point[] fallingMov = new Point[14];
     // move RIGHT and UP
     int allowDir = 0;
     int counter = 0;
@@ -50,7 +50,7 @@ class Bishop : Piece {
       // A point is recorded only while every earlier square on the ray was empty. The first
       // occupied square is recorded too, because the check runs before allowDir is updated.
       if (allowDir == 0) {
-        vertMov[counter] = new Point(xP+i, yP-i);
+        risingMov[counter] = new Point(xP+i, yP-i);
       }
       if (allowDir < 2) {
         allowDir = movAllow(b, new Point(xP + i, yP - i));
@@ -66,7 +66,7 @@ class Bishop : Piece {
     counter = 0; 
     for (int i = 1; i < 8; i++) {
       if (allowDir == 0) {
-        horMov[counter] = new Point(xP - i, yP - i);
+        fallingMov[counter] = new Point(xP - i, yP - i);
       } 
       if (allowDir < 2) {
         allowDir = movAllow(b, new Point(xP - i, yP - i));
@@ -81,7 +81,7 @@ class Bishop : Piece {
     counter = 7;
     for (int i = 1; i < 8; i++) {
        if (allowDir == 0) {
-        vertMov[counter] = new Point(xP-i, yP + i);
+        risingMov[counter] = new Point(xP-i, yP + i);
        }
        if (allowDir < 2) {
         allowDir = movAllow(b, new Point(xP - i, yP + i));
@@ -96,7 +96,7 @@ class Bishop : Piece {
     counter = 7;
     for (int i = 1; i < 8; i++) {
        if (allowDir == 0) {
-         horMov[counter] = new Point(xP + i, yP + i);
+         fallingMov[counter] = new Point(xP + i, yP + i);
        }
        if (allowDir < 2) {
         allowDir = movAllow(b, new Point(xP + i, yP + i));
@@ -107,12 +107,12 @@ class Bishop : Piece {
       counter += 1;
     }
  
-    Point[] rtVal = new Point[vertMov.Length + horMov.Length];
-    for (int i = 0; i < vertMov.Length + horMov.Length; i++) {
-      if (i < vertMov.Length) {
-        rtVal[i] = vertMov[i];
+    Point[] rtVal = new Point[risingMov.Length + fallingMov.Length];
+    for (int i = 0; i < risingMov.Length + fallingMov.Length; i++) {
+      if (i < risingMov.Length) {
+        rtVal[i] = risingMov[i];
       } else {
-        rtVal[i] = horMov[i-vertMov.Length];
+        rtVal[i] = fallingMov[i-risingMov.Length];
       }
     }
     return rtVal;
@@ -198,12 +198,12 @@ class Rook : Piece {
   public override Point[] getPossiblePos(Board b, int xP, int yP) {
     // The four rays share one 14-slot array, each in its own slots: left and right in 0..6, up and
     // down in 7..13. Each ray ends on the first piece it meets. The array may contain nulls.
-    Point[] verMov = new Point[14];
+    Point[] rtVal = new Point[14];
 
     // check for 
     // L dir
     for (int x = xP-1; x >= 0; x--) {
-      verMov[xP-1-x]= new Point(x, yP);   
+      rtVal[xP-1-x]= new Point(x, yP);   
       if (b.getPiece(x, yP) != null) {
         // piece there so break
         break;
@@ -211,7 +211,7 @@ class Rook : Piece {
       }
     // R dir
     for (int x = xP+1; x < 8; x++) {
-      verMov[x-1] = new Point(x, yP);   
+      rtVal[x-1] = new Point(x, yP);   
       if (b.getPiece(x, yP) != null) {
         // piece there so break
           break;
@@ -219,20 +219,20 @@ class Rook : Piece {
       }
     // T dir
     for (int y = yP-1; y >= 0; y--) {
-      verMov[y+7] = new Point(xP, y);   
+      rtVal[y+7] = new Point(xP, y);   
       if (b.getPiece(xP, y) != null) {
         // piece there so break
         break;
       }
       }
     for (int y = yP+1; y < 8; y++) {
-      verMov[y+6] = new Point(xP, y);   
+      rtVal[y+6] = new Point(xP, y);   
       if (b.getPiece(xP, y) != null) {
         // piece there so break
         break;
       }
       }
 
-    return verMov;
+    return rtVal;
   }
 }
