@@ -11,13 +11,13 @@ partial class Board {
   /// Stores the engine so later marker drawing and getWidth/getHeight can use it, so this must run
   /// before HandleSelect can draw markers.
   /// </summary>
-  public void DrawBoard(ref chess.engine.Engine game) {
-    engine = game;
+  public void DrawBoard(ref chess.engine.Engine engine) {
+    this.engine = engine;
     int width = getWidth();
     int height = getHeight();
-    game.DrawTexture(PieceTextureHandler.pieceTextures[pieces.SELECTOR], curPos.x * width, curPos.y * height);
+    engine.DrawTexture(PieceTextureHandler.pieceTextures[pieces.SELECTOR], curPos.x * width, curPos.y * height);
     if (selPos != null) {
-      game.DrawTexture(PieceTextureHandler.pieceTextures[pieces.SELECTED], selPos.x * width, selPos.y * height);
+      engine.DrawTexture(PieceTextureHandler.pieceTextures[pieces.SELECTED], selPos.x * width, selPos.y * height);
     }
   }
   public void HandleInput(chess.Options.Controls.actions input) {

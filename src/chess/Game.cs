@@ -7,19 +7,19 @@ namespace chess {
     /// <summary>
     /// Resets the board state to white's turn with the cursor at (4,4) and no selection.
     /// </summary>
-    public void StartGame(ref Engine game) {
+    public void StartGame(ref Engine engine) {
       Board board = new Board();
       board.curTurn = Piece.Side.WHITE;
       board.curPos = new Point(4, 4);
       board.selPos = null;
 
-      game.DrawScreen();
+      engine.DrawScreen();
 
       bool end = false;
       while (!end) {
         // output
-        board.DrawBoard(ref game);
-        game.SwapBuffers();
+        board.DrawBoard(ref engine);
+        engine.SwapBuffers();
         // Input
 
         Controls.actions input = chess.Options.Controls.actions.NONE;
